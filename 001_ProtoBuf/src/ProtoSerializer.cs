@@ -1,0 +1,875 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+using ProtoModels;
+using System;
+using System.Collections.Generic;
+
+public sealed partial class ProtoSerializer : TypeModel
+{
+	/// <summary>
+	/// Reads a StageScore from the current message or sub-item. A null instance is created on the
+	/// first field, and an empty message still returns a new default instance, never null.
+	/// </summary>
+	private static ProtoModels.CareerScoreDAO.StageScore Read(ProtoModels.CareerScoreDAO.StageScore instance, ProtoReader source)
+	{
+		int fieldNumber;
+		// ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends the
+		// loop.
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CareerScoreDAO.StageScore();
+					// NoteObject registers the new instance with the reader right after creation,
+					// before any further reads, for reference tracking.
+					ProtoReader.NoteObject(instance, source);
+				}
+				// A null result leaves any name already on the instance untouched.
+				string name = source.ReadString();
+				if (name != null)
+				{
+					instance.name = name;
+				}
+				break;
+			}
+			case 2:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CareerScoreDAO.StageScore();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.score = source.ReadSingle();
+				break;
+			case 3:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CareerScoreDAO.StageScore();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.stars = source.ReadInt32();
+				break;
+			case 4:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CareerScoreDAO.StageScore();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.timestamp = source.ReadInt64();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CareerScoreDAO.StageScore();
+					ProtoReader.NoteObject(instance, source);
+				}
+				// Unknown fields are skipped and lost; StageScore keeps no extension data.
+				source.SkipField();
+				break;
+			}
+		}
+		// Reached only when no field created the instance, for example an empty message.
+		if (instance == null)
+		{
+			instance = new ProtoModels.CareerScoreDAO.StageScore();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Writes stages as repeated length-prefixed sub-messages on field 1, one header per item, then
+	/// flag and name. Field numbers here must stay in step with the matching Read.
+	/// </summary>
+	private static void Write(ProtoModels.CarrerDAO instance, ProtoWriter dest)
+	{
+		// Only an exact type match passes. A subclass instance throws rather than being written
+		// with just the base fields.
+		if (instance.GetType() != typeof(ProtoModels.CarrerDAO))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CarrerDAO), instance.GetType());
+		}
+		List<ProtoModels.CarrerStageDAO> list = instance.stages;
+		if (list != null)
+		{
+			List<ProtoModels.CarrerStageDAO> list2 = list;
+			foreach (ProtoModels.CarrerStageDAO item in list2)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+				// StartSubItem and EndSubItem frame the nested message so its length prefix can be
+				// filled in; the two calls must stay paired.
+				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		// Zero is not written, so after a read flag keeps the instance's starting value.
+		int num = instance.flag;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num, dest);
+		}
+		string name = instance.name;
+		if (name != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(name, dest);
+		}
+	}
+
+	private static ProtoModels.CarrerDAO Read(ProtoModels.CarrerDAO instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				List<ProtoModels.CarrerStageDAO> stages = instance.stages;
+				List<ProtoModels.CarrerStageDAO> list = stages;
+				if (stages == null)
+				{
+					stages = new List<ProtoModels.CarrerStageDAO>();
+				}
+				// The first header was already consumed by the outer loop; later adjacent ones are
+				// consumed by TryReadFieldHeader.
+				int fieldNumber3 = source.FieldNumber;
+				do
+				{
+					List<ProtoModels.CarrerStageDAO> list2 = stages;
+					// The token bounds the nested read so the callee's loop stops at the
+					// sub-message end, and EndSubItem must follow before the next header.
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					ProtoModels.CarrerStageDAO item = Read((ProtoModels.CarrerStageDAO)null, source);
+					ProtoReader.EndSubItem(token, source);
+					list2.Add(item);
+				}
+				while (source.TryReadFieldHeader(fieldNumber3));
+				// When the instance already had a stages list, items were appended to it in place,
+				// so the reference is dropped here to skip reassignment. Only a freshly created
+				// list is stored back. Several separate runs of field 1 therefore add up in one
+				// list.
+				if (list == stages)
+				{
+					stages = null;
+				}
+				if (stages != null)
+				{
+					instance.stages = stages;
+				}
+				break;
+			}
+			case 2:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.flag = source.ReadInt32();
+				break;
+			case 3:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				string name = source.ReadString();
+				if (name != null)
+				{
+					instance.name = name;
+				}
+				break;
+			}
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				source.SkipField();
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CarrerDAO();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Null strings and zero counts are omitted, so they come back only as whatever the new
+	/// instance starts with.
+	/// </summary>
+	private static void Write(ProtoModels.CarrerStageDAO instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CarrerStageDAO))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CarrerStageDAO), instance.GetType());
+		}
+		string name = instance.name;
+		if (name != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(name, dest);
+		}
+		int num = instance.stars;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num, dest);
+		}
+		int num2 = instance.bestScore;
+		if (num2 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num2, dest);
+		}
+		int num3 = instance.timesPlayed;
+		if (num3 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num3, dest);
+		}
+	}
+
+	private static ProtoModels.CarrerStageDAO Read(ProtoModels.CarrerStageDAO instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerStageDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				string name = source.ReadString();
+				if (name != null)
+				{
+					instance.name = name;
+				}
+				break;
+			}
+			case 2:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerStageDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.stars = source.ReadInt32();
+				break;
+			case 3:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerStageDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.bestScore = source.ReadInt32();
+				break;
+			case 4:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerStageDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.timesPlayed = source.ReadInt32();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CarrerStageDAO();
+					ProtoReader.NoteObject(instance, source);
+				}
+				source.SkipField();
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CarrerStageDAO();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Zero type and activeIndex are omitted on the wire.
+	/// </summary>
+	private static void Write(ProtoModels.CharacterLookProperty instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CharacterLookProperty))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CharacterLookProperty), instance.GetType());
+		}
+		int num = instance.type;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num, dest);
+		}
+		int num2 = instance.activeIndex;
+		if (num2 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num2, dest);
+		}
+	}
+
+	private static ProtoModels.CharacterLookProperty Read(ProtoModels.CharacterLookProperty instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CharacterLookProperty();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.type = source.ReadInt32();
+				break;
+			case 2:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CharacterLookProperty();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.activeIndex = source.ReadInt32();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CharacterLookProperty();
+					ProtoReader.NoteObject(instance, source);
+				}
+				source.SkipField();
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CharacterLookProperty();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(ProtoModels.CloudSyncData instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CloudSyncData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CloudSyncData), instance.GetType());
+		}
+		List<ProtoModels.CloudSyncData.CloudSyncFile> list = instance.files;
+		if (list != null)
+		{
+			List<ProtoModels.CloudSyncData.CloudSyncFile> list2 = list;
+			foreach (ProtoModels.CloudSyncData.CloudSyncFile item in list2)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		int num = instance.snapshotId;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num, dest);
+		}
+		string text = instance.snapshotGUID;
+		// Both null and empty GUIDs are left out, so an empty snapshotGUID is not written as a
+		// present field.
+		if (text != null && !(text == ""))
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(text, dest);
+		}
+		// Writes back any unknown fields kept by Read, after the known ones.
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static ProtoModels.CloudSyncData Read(ProtoModels.CloudSyncData instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData();
+					ProtoReader.NoteObject(instance, source);
+				}
+				List<ProtoModels.CloudSyncData.CloudSyncFile> list = instance.files;
+				if (list == null)
+				{
+					list = new List<ProtoModels.CloudSyncData.CloudSyncFile>();
+				}
+				// Each pass reads one element. TryReadFieldHeader only moves on when the next
+				// header has this same field number, so adjacent repeated entries are read in one
+				// go.
+				int fieldNumber2 = source.FieldNumber;
+				do
+				{
+					List<ProtoModels.CloudSyncData.CloudSyncFile> list2 = list;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					ProtoModels.CloudSyncData.CloudSyncFile item = Read((ProtoModels.CloudSyncData.CloudSyncFile)null, source);
+					ProtoReader.EndSubItem(token, source);
+					list2.Add(item);
+				}
+				while (source.TryReadFieldHeader(fieldNumber2));
+				break;
+			}
+			case 2:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.snapshotId = source.ReadInt32();
+				break;
+			case 3:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData();
+					ProtoReader.NoteObject(instance, source);
+				}
+				// Unlike Write, Read accepts an empty GUID and stores it.
+				string snapshotGUID = source.ReadString();
+				if (snapshotGUID != null)
+				{
+					instance.snapshotGUID = snapshotGUID;
+				}
+				break;
+			}
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData();
+					ProtoReader.NoteObject(instance, source);
+				}
+				// Unknown field numbers are kept as extension data on the instance rather than
+				// skipped. Write appends them back, so fields this model does not know survive a
+				// read-write cycle.
+				source.AppendExtensionData(instance);
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CloudSyncData();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(ProtoModels.CloudSyncData.CloudSyncFile instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CloudSyncData.CloudSyncFile))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CloudSyncData.CloudSyncFile), instance.GetType());
+		}
+		string key = instance.key;
+		if (key != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(key, dest);
+		}
+		int value = instance.revision;
+		// Revision is always written, even when zero, unlike the other integer fields. Every
+		// serialized file entry therefore carries field 2.
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+		ProtoWriter.WriteInt32(value, dest);
+		string guid = instance.guid;
+		if (guid != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(guid, dest);
+		}
+		string data = instance.data;
+		if (data != null)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(data, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static ProtoModels.CloudSyncData.CloudSyncFile Read(ProtoModels.CloudSyncData.CloudSyncFile instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData.CloudSyncFile();
+					ProtoReader.NoteObject(instance, source);
+				}
+				string key = source.ReadString();
+				if (key != null)
+				{
+					instance.key = key;
+				}
+				break;
+			}
+			case 2:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData.CloudSyncFile();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.revision = source.ReadInt32();
+				break;
+			case 3:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData.CloudSyncFile();
+					ProtoReader.NoteObject(instance, source);
+				}
+				string guid = source.ReadString();
+				if (guid != null)
+				{
+					instance.guid = guid;
+				}
+				break;
+			}
+			case 4:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData.CloudSyncFile();
+					ProtoReader.NoteObject(instance, source);
+				}
+				string data = source.ReadString();
+				if (data != null)
+				{
+					instance.data = data;
+				}
+				break;
+			}
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncData.CloudSyncFile();
+					ProtoReader.NoteObject(instance, source);
+				}
+				// Unknown fields are kept on the file entry, matching the AppendExtensionData call
+				// in its Write.
+				source.AppendExtensionData(instance);
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CloudSyncData.CloudSyncFile();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Only the files list is written on field 1, and CloudSyncInfo keeps no extension data.
+	/// </summary>
+	private static void Write(ProtoModels.CloudSyncInfo instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CloudSyncInfo))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CloudSyncInfo), instance.GetType());
+		}
+		List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list = instance.files;
+		if (list != null)
+		{
+			List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list2 = list;
+			foreach (ProtoModels.CloudSyncInfo.CloudSyncFileInfo item in list2)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+	}
+
+	private static ProtoModels.CloudSyncInfo Read(ProtoModels.CloudSyncInfo instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> files = instance.files;
+				List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list = files;
+				if (files == null)
+				{
+					files = new List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo>();
+				}
+				int fieldNumber3 = source.FieldNumber;
+				do
+				{
+					List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list2 = files;
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					ProtoModels.CloudSyncInfo.CloudSyncFileInfo item = Read((ProtoModels.CloudSyncInfo.CloudSyncFileInfo)null, source);
+					ProtoReader.EndSubItem(token, source);
+					list2.Add(item);
+				}
+				while (source.TryReadFieldHeader(fieldNumber3));
+				// As with stages, an existing files list is added to in place and is never
+				// replaced; only a list created here is assigned.
+				if (list == files)
+				{
+					files = null;
+				}
+				if (files != null)
+				{
+					instance.files = files;
+				}
+				break;
+			}
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				// Unknown fields are discarded. This type keeps no extension data, so rewriting a
+				// read instance loses them.
+				source.SkipField();
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CloudSyncInfo();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(ProtoModels.CloudSyncInfo.CloudSyncFileInfo instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CloudSyncInfo.CloudSyncFileInfo))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CloudSyncInfo.CloudSyncFileInfo), instance.GetType());
+		}
+		string filename = instance.filename;
+		if (filename != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(filename, dest);
+		}
+		// Nested states are written as sub-messages. An absent state produces no field, and on
+		// read the instance keeps whatever it held.
+		ProtoModels.CloudSyncData.CloudSyncFile previousServerState = instance.previousServerState;
+		if (previousServerState != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(previousServerState, dest);
+			Write(previousServerState, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+		ProtoModels.CloudSyncData.CloudSyncFile serverState = instance.serverState;
+		if (serverState != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			SubItemToken token2 = ProtoWriter.StartSubItem(serverState, dest);
+			Write(serverState, dest);
+			ProtoWriter.EndSubItem(token2, dest);
+		}
+		string localGuid = instance.localGuid;
+		if (localGuid != null)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			ProtoWriter.WriteString(localGuid, dest);
+		}
+		// Only true is written; a missing field 5 leaves isInConflict at its starting value.
+		bool isInConflict = instance.isInConflict;
+		if (isInConflict)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+			ProtoWriter.WriteBoolean(isInConflict, dest);
+		}
+	}
+
+	private static ProtoModels.CloudSyncInfo.CloudSyncFileInfo Read(ProtoModels.CloudSyncInfo.CloudSyncFileInfo instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo.CloudSyncFileInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				string filename = source.ReadString();
+				if (filename != null)
+				{
+					instance.filename = filename;
+				}
+				break;
+			}
+			case 2:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo.CloudSyncFileInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				SubItemToken token2 = ProtoReader.StartSubItem(source);
+				// The current previousServerState is passed in, so a repeated field 2 merges into
+				// the same object instead of replacing it. With a null start, the callee creates
+				// the object.
+				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile = Read(instance.previousServerState, source);
+				ProtoReader.EndSubItem(token2, source);
+				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile2 = cloudSyncFile;
+				if (cloudSyncFile2 != null)
+				{
+					instance.previousServerState = cloudSyncFile2;
+				}
+				break;
+			}
+			case 3:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo.CloudSyncFileInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				SubItemToken token = ProtoReader.StartSubItem(source);
+				// Same merge rule as field 2: an existing serverState is filled in, not swapped
+				// out.
+				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile3 = Read(instance.serverState, source);
+				ProtoReader.EndSubItem(token, source);
+				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile4 = cloudSyncFile3;
+				if (cloudSyncFile4 != null)
+				{
+					instance.serverState = cloudSyncFile4;
+				}
+				break;
+			}
+			case 4:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo.CloudSyncFileInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				string localGuid = source.ReadString();
+				if (localGuid != null)
+				{
+					instance.localGuid = localGuid;
+				}
+				break;
+			}
+			case 5:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo.CloudSyncFileInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.isInConflict = source.ReadBoolean();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CloudSyncInfo.CloudSyncFileInfo();
+					ProtoReader.NoteObject(instance, source);
+				}
+				source.SkipField();
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CloudSyncInfo.CloudSyncFileInfo();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	private static void Write(ProtoModels.CombinationLeads instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CombinationLeads))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CombinationLeads), instance.GetType());
+		}
+		int num = instance.competitionIndex;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num, dest);
+		}
+		// Segmented and non-segmented boards use separate field numbers, 2 and 3, and each item is
+		// its own sub-message.
+		List<ProtoModels.Lead.SegmentedLeaderboard> list = instance.segmentedLeaderboards;
+		if (list != null)
+		{
+			List<ProtoModels.Lead.SegmentedLeaderboard> list2 = list;
+			foreach (ProtoModels.Lead.SegmentedLeaderboard item in list2)
+			{
+				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		List<ProtoModels.Lead.Leaderboard> list3 = instance.nonSegmentedLeaderboards;
+		if (list3 != null)
+		{
+			List<ProtoModels.Lead.Leaderboard> list4 = list3;
+			foreach (ProtoModels.Lead.Leaderboard item2 in list4)
+			{
+				ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+				SubItemToken token2 = ProtoWriter.StartSubItem(item2, dest);
+				Write(item2, dest);
+				ProtoWriter.EndSubItem(token2, dest);
+			}
+		}
+		// A zero end timestamp is omitted.
+		long num2 = instance.compEndTimestamp;
+		if (num2 != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(num2, dest);
+		}
+		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+}

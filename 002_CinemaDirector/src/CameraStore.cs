@@ -1,0 +1,4 @@
+/// <summary>
+/// A generic one-argument callback that returns nothing.
+/// </summary>
+public delegate void SingleParameterDelegate<T>(T param);
