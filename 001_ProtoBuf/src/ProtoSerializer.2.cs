@@ -362,7 +362,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                         var tokItem = global::ProtoBuf.ProtoReader.StartSubItem(source);
                         // Passing null makes each item a new instance, so an item never shares
                         // state with an earlier one.
-                        var newItem = Read(null, source);
+                        var newItem = Read((global::ProtoModels.OwnedItemDAO)null, source);
                         global::ProtoBuf.ProtoReader.EndSubItem(tokItem, source);
                         list.Add(newItem);
                     } while(source.TryReadFieldHeader(field));

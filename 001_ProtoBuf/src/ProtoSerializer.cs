@@ -7,6 +7,41 @@ using System.Collections.Generic;
 public sealed partial class ProtoSerializer : TypeModel
 {
 	/// <summary>
+	/// Writes a StageScore with the field numbers its Read uses; the score is a float on fixed32.
+	/// </summary>
+	private static void Write(ProtoModels.CareerScoreDAO.StageScore instance, ProtoWriter dest)
+	{
+		if (instance.GetType() != typeof(ProtoModels.CareerScoreDAO.StageScore))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CareerScoreDAO.StageScore), instance.GetType());
+		}
+		string name = instance.name;
+		if (name != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(name, dest);
+		}
+		float score = instance.score;
+		if (score != 0f)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+			ProtoWriter.WriteSingle(score, dest);
+		}
+		int num = instance.stars;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(num, dest);
+		}
+		long num2 = instance.timestamp;
+		if (num2 != 0L)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt64(num2, dest);
+		}
+	}
+
+	/// <summary>
 	/// Reads a StageScore from the current message or sub-item. A null instance is created on the
 	/// first field, and an empty message still returns a new default instance, never null.
 	/// </summary>
@@ -871,5 +906,280 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteInt64(num2, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
+	}
+
+	private static ProtoModels.CombinationLeads Read(ProtoModels.CombinationLeads instance, ProtoReader source)
+	{
+		int fieldNumber;
+		while ((fieldNumber = source.ReadFieldHeader()) > 0)
+		{
+			switch (fieldNumber)
+			{
+			case 1:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CombinationLeads();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.competitionIndex = source.ReadInt32();
+				break;
+			case 2:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CombinationLeads();
+					ProtoReader.NoteObject(instance, source);
+				}
+				List<ProtoModels.Lead.SegmentedLeaderboard> segmentedLeaderboards = instance.segmentedLeaderboards;
+				List<ProtoModels.Lead.SegmentedLeaderboard> list = segmentedLeaderboards;
+				if (segmentedLeaderboards == null)
+				{
+					segmentedLeaderboards = new List<ProtoModels.Lead.SegmentedLeaderboard>();
+				}
+				int fieldNumber2 = source.FieldNumber;
+				do
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					ProtoModels.Lead.SegmentedLeaderboard item = Read((ProtoModels.Lead.SegmentedLeaderboard)null, source);
+					ProtoReader.EndSubItem(token, source);
+					segmentedLeaderboards.Add(item);
+				}
+				while (source.TryReadFieldHeader(fieldNumber2));
+				// Only a list created here is stored back; an existing one was added to in place.
+				if (list == segmentedLeaderboards)
+				{
+					segmentedLeaderboards = null;
+				}
+				if (segmentedLeaderboards != null)
+				{
+					instance.segmentedLeaderboards = segmentedLeaderboards;
+				}
+				break;
+			}
+			case 3:
+			{
+				if (instance == null)
+				{
+					instance = new ProtoModels.CombinationLeads();
+					ProtoReader.NoteObject(instance, source);
+				}
+				List<ProtoModels.Lead.Leaderboard> nonSegmentedLeaderboards = instance.nonSegmentedLeaderboards;
+				List<ProtoModels.Lead.Leaderboard> list = nonSegmentedLeaderboards;
+				if (nonSegmentedLeaderboards == null)
+				{
+					nonSegmentedLeaderboards = new List<ProtoModels.Lead.Leaderboard>();
+				}
+				int fieldNumber3 = source.FieldNumber;
+				do
+				{
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					ProtoModels.Lead.Leaderboard item = Read((ProtoModels.Lead.Leaderboard)null, source);
+					ProtoReader.EndSubItem(token, source);
+					nonSegmentedLeaderboards.Add(item);
+				}
+				while (source.TryReadFieldHeader(fieldNumber3));
+				// Only a list created here is stored back; an existing one was added to in place.
+				if (list == nonSegmentedLeaderboards)
+				{
+					nonSegmentedLeaderboards = null;
+				}
+				if (nonSegmentedLeaderboards != null)
+				{
+					instance.nonSegmentedLeaderboards = nonSegmentedLeaderboards;
+				}
+				break;
+			}
+			case 4:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CombinationLeads();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.compEndTimestamp = source.ReadInt64();
+				break;
+			default:
+				if (instance == null)
+				{
+					instance = new ProtoModels.CombinationLeads();
+					ProtoReader.NoteObject(instance, source);
+				}
+				// Unknown fields are kept, matching the AppendExtensionData call in its Write.
+				source.AppendExtensionData(instance);
+				break;
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ProtoModels.CombinationLeads();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// The models this serializer knows; a type's key is its position here.
+	/// </summary>
+	private static readonly Type[] knownTypes = new Type[]
+	{
+		typeof(ProtoModels.CareerScoreDAO.StageScore),
+		typeof(ProtoModels.CarrerDAO),
+		typeof(ProtoModels.CarrerStageDAO),
+		typeof(ProtoModels.CharacterLookProperty),
+		typeof(ProtoModels.CloudSyncData),
+		typeof(ProtoModels.CloudSyncData.CloudSyncFile),
+		typeof(ProtoModels.CloudSyncInfo),
+		typeof(ProtoModels.CloudSyncInfo.CloudSyncFileInfo),
+		typeof(ProtoModels.CombinationLeads),
+		typeof(ProtoModels.Lead.SegmentedLeaderboard),
+		typeof(ProtoModels.Lead.SegmentedLeaderboard.RankRange),
+		typeof(ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes),
+		typeof(ProtoModels.Lead.Leaderboard),
+		typeof(ProtoModels.Lead.Leaderboard.Ranking),
+		typeof(ProtoModels.Lead.Leaderboard.Prize),
+		typeof(ProtoModels.LeagueDAO),
+		typeof(ProtoModels.LeagueMemberDAO),
+		typeof(ProtoModels.MailMessages),
+		typeof(ProtoModels.MailMessages.Message),
+		typeof(ProtoModels.MessageAdConfigModel),
+		typeof(ProtoModels.OwnedItemDAO),
+		typeof(ProtoModels.OwnedItemsDAO),
+		typeof(ProtoModels.Pid),
+	};
+
+	protected override int GetKeyImpl(Type key)
+	{
+		// -1 tells TypeModel that the type is not one of these models.
+		return Array.IndexOf(knownTypes, key);
+	}
+
+	protected override void Serialize(int key, object value, ProtoWriter dest)
+	{
+		switch (key)
+		{
+		case 0:
+			Write((ProtoModels.CareerScoreDAO.StageScore)value, dest);
+			break;
+		case 1:
+			Write((ProtoModels.CarrerDAO)value, dest);
+			break;
+		case 2:
+			Write((ProtoModels.CarrerStageDAO)value, dest);
+			break;
+		case 3:
+			Write((ProtoModels.CharacterLookProperty)value, dest);
+			break;
+		case 4:
+			Write((ProtoModels.CloudSyncData)value, dest);
+			break;
+		case 5:
+			Write((ProtoModels.CloudSyncData.CloudSyncFile)value, dest);
+			break;
+		case 6:
+			Write((ProtoModels.CloudSyncInfo)value, dest);
+			break;
+		case 7:
+			Write((ProtoModels.CloudSyncInfo.CloudSyncFileInfo)value, dest);
+			break;
+		case 8:
+			Write((ProtoModels.CombinationLeads)value, dest);
+			break;
+		case 9:
+			Write((ProtoModels.Lead.SegmentedLeaderboard)value, dest);
+			break;
+		case 10:
+			Write((ProtoModels.Lead.SegmentedLeaderboard.RankRange)value, dest);
+			break;
+		case 11:
+			Write((ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes)value, dest);
+			break;
+		case 12:
+			Write((ProtoModels.Lead.Leaderboard)value, dest);
+			break;
+		case 13:
+			Write((ProtoModels.Lead.Leaderboard.Ranking)value, dest);
+			break;
+		case 14:
+			Write((ProtoModels.Lead.Leaderboard.Prize)value, dest);
+			break;
+		case 15:
+			Write((ProtoModels.LeagueDAO)value, dest);
+			break;
+		case 16:
+			Write((ProtoModels.LeagueMemberDAO)value, dest);
+			break;
+		case 17:
+			Write((ProtoModels.MailMessages)value, dest);
+			break;
+		case 18:
+			Write((ProtoModels.MailMessages.Message)value, dest);
+			break;
+		case 19:
+			Write((ProtoModels.MessageAdConfigModel)value, dest);
+			break;
+		case 20:
+			Write((ProtoModels.OwnedItemDAO)value, dest);
+			break;
+		case 21:
+			Write((ProtoModels.OwnedItemsDAO)value, dest);
+			break;
+		case 22:
+			Write((ProtoModels.Pid)value, dest);
+			break;
+		}
+	}
+
+	protected override object Deserialize(int key, object value, ProtoReader source)
+	{
+		switch (key)
+		{
+		case 0:
+			return Read((ProtoModels.CareerScoreDAO.StageScore)value, source);
+		case 1:
+			return Read((ProtoModels.CarrerDAO)value, source);
+		case 2:
+			return Read((ProtoModels.CarrerStageDAO)value, source);
+		case 3:
+			return Read((ProtoModels.CharacterLookProperty)value, source);
+		case 4:
+			return Read((ProtoModels.CloudSyncData)value, source);
+		case 5:
+			return Read((ProtoModels.CloudSyncData.CloudSyncFile)value, source);
+		case 6:
+			return Read((ProtoModels.CloudSyncInfo)value, source);
+		case 7:
+			return Read((ProtoModels.CloudSyncInfo.CloudSyncFileInfo)value, source);
+		case 8:
+			return Read((ProtoModels.CombinationLeads)value, source);
+		case 9:
+			return Read((ProtoModels.Lead.SegmentedLeaderboard)value, source);
+		case 10:
+			return Read((ProtoModels.Lead.SegmentedLeaderboard.RankRange)value, source);
+		case 11:
+			return Read((ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes)value, source);
+		case 12:
+			return Read((ProtoModels.Lead.Leaderboard)value, source);
+		case 13:
+			return Read((ProtoModels.Lead.Leaderboard.Ranking)value, source);
+		case 14:
+			return Read((ProtoModels.Lead.Leaderboard.Prize)value, source);
+		case 15:
+			return Read((ProtoModels.LeagueDAO)value, source);
+		case 16:
+			return Read((ProtoModels.LeagueMemberDAO)value, source);
+		case 17:
+			return Read((ProtoModels.MailMessages)value, source);
+		case 18:
+			return Read((ProtoModels.MailMessages.Message)value, source);
+		case 19:
+			return Read((ProtoModels.MessageAdConfigModel)value, source);
+		case 20:
+			return Read((ProtoModels.OwnedItemDAO)value, source);
+		case 21:
+			return Read((ProtoModels.OwnedItemsDAO)value, source);
+		case 22:
+			return Read((ProtoModels.Pid)value, source);
+		default:
+			return null;
+		}
 	}
 }

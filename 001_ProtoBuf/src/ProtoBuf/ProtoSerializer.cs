@@ -1,13 +1,57 @@
 using System;
 using System.Collections.Generic;
+using ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoModels;
 using ProtoModels.Lead;
 
-namespace ProtoBuf
-{
     public sealed partial class ProtoSerializer : TypeModel
     {
+        /// <summary>
+        /// Writes a leaderboard with the field numbers its reader uses, then any unknown fields it
+        /// kept.
+        /// </summary>
+        static void Write(global::ProtoModels.Lead.SegmentedLeaderboard instance, ProtoWriter dest)
+        {
+            if(instance.GetType() != typeof(global::ProtoModels.Lead.SegmentedLeaderboard)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.Lead.SegmentedLeaderboard), instance.GetType()); }
+            string tmp0 = instance.name;
+            if (tmp0 != null)
+            {
+                ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                ProtoWriter.WriteString(tmp0, dest);
+            }
+            int tmp1 = instance.priority;if(tmp1 != 0)
+            {
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(tmp1, dest);
+            }
+            List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange> tmp2 = instance.rankRange;
+            if (tmp2 != null)
+            {
+                List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange>.Enumerator en = tmp2.GetEnumerator();
+                while (en.MoveNext())
+                { ProtoWriter.WriteFieldHeader(3, WireType.String, dest);SubItemToken tmp3 = ProtoWriter.StartSubItem(en.Current, dest);Write(en.Current, dest);ProtoWriter.EndSubItem(tmp3, dest); }
+            }
+            var tmp4 = instance.player;
+            if (tmp4 != null)
+            {
+                ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+                SubItemToken tmp5 = ProtoWriter.StartSubItem(tmp4, dest);Write(tmp4, dest);ProtoWriter.EndSubItem(tmp5, dest);
+            }
+            var tmp6 = instance.winnings;
+            if (tmp6 != null)
+            {
+                ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+                SubItemToken tmp7 = ProtoWriter.StartSubItem(tmp6, dest);Write(tmp6, dest);ProtoWriter.EndSubItem(tmp7, dest);
+            }
+            int tmp8 = instance.totalInLead;if(tmp8 != 0)
+            {
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(tmp8, dest);
+            }
+            ProtoWriter.AppendExtensionData(instance, dest);
+        }
+
         /// <summary>
         /// Reads a SegmentedLeaderboard from the current message or sub-item. The passed instance,
         /// if any, is merged into rather than replaced. A message with no fields still yields a
@@ -174,12 +218,12 @@ namespace ProtoBuf
             // value such as -1 is sign-extended and always takes 10 bytes.
             int tmp0 = instance.gets_coins;if(tmp0 != 0)
             {
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp0, dest);
             }
             int tmp1 = instance.gest_cash;if(tmp1 != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp1, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
@@ -212,6 +256,77 @@ namespace ProtoBuf
             return instance;
         }
         /// <summary>
+        /// Writes a leaderboard. No field of it is named, so all it carries is the extension data kept
+        /// when it was read.
+        /// </summary>
+        static void Write(global::ProtoModels.Lead.Leaderboard instance, ProtoWriter dest)
+        {
+            if(instance.GetType() != typeof(global::ProtoModels.Lead.Leaderboard)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.Lead.Leaderboard), instance.GetType()); }
+            ProtoWriter.AppendExtensionData(instance, dest);
+        }
+        /// <summary>
+        /// Reads a leaderboard: every field is kept as extension data, so it round-trips.
+        /// </summary>
+        static global::ProtoModels.Lead.Leaderboard Read(global::ProtoModels.Lead.Leaderboard instance, ProtoReader source)
+        {
+            int num;
+            while ((num = source.ReadFieldHeader()) > 0)
+            {
+                if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.Leaderboard(), source); }
+                source.AppendExtensionData(instance);
+            }
+            if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.Leaderboard(), source); }
+            return instance;
+        }
+
+        /// <summary>
+        /// Writes one ranking. No field of it is named, so all it carries is the extension data kept
+        /// when it was read.
+        /// </summary>
+        static void Write(global::ProtoModels.Lead.Leaderboard.Ranking instance, ProtoWriter dest)
+        {
+            if(instance.GetType() != typeof(global::ProtoModels.Lead.Leaderboard.Ranking)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.Lead.Leaderboard.Ranking), instance.GetType()); }
+            ProtoWriter.AppendExtensionData(instance, dest);
+        }
+        /// <summary>
+        /// Reads one ranking: every field is kept as extension data, so it round-trips.
+        /// </summary>
+        static global::ProtoModels.Lead.Leaderboard.Ranking Read(global::ProtoModels.Lead.Leaderboard.Ranking instance, ProtoReader source)
+        {
+            int num;
+            while ((num = source.ReadFieldHeader()) > 0)
+            {
+                if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.Leaderboard.Ranking(), source); }
+                source.AppendExtensionData(instance);
+            }
+            if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.Leaderboard.Ranking(), source); }
+            return instance;
+        }
+
+        /// <summary>
+        /// Writes a prize. No field of it is named, so all it carries is the extension data kept
+        /// when it was read.
+        /// </summary>
+        static void Write(global::ProtoModels.Lead.Leaderboard.Prize instance, ProtoWriter dest)
+        {
+            if(instance.GetType() != typeof(global::ProtoModels.Lead.Leaderboard.Prize)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.Lead.Leaderboard.Prize), instance.GetType()); }
+            ProtoWriter.AppendExtensionData(instance, dest);
+        }
+        /// <summary>
+        /// Reads a prize: every field is kept as extension data, so it round-trips.
+        /// </summary>
+        static global::ProtoModels.Lead.Leaderboard.Prize Read(global::ProtoModels.Lead.Leaderboard.Prize instance, ProtoReader source)
+        {
+            int num;
+            while ((num = source.ReadFieldHeader()) > 0)
+            {
+                if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.Leaderboard.Prize(), source); }
+                source.AppendExtensionData(instance);
+            }
+            if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.Leaderboard.Prize(), source); }
+            return instance;
+        }
+        /// <summary>
         /// Writes a league and its members. Unknown fields are not carried here, because the reader
         /// below skips them.
         /// </summary>
@@ -229,24 +344,24 @@ namespace ProtoBuf
             // default is also zero.
             int tmp2 = instance.machesPlayed;if(tmp2 != 0)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp2, dest);
             }
             // Times are 64-bit varints. A value written as 0 is indistinguishable from "never set"
             // when read back.
             long tmp3 = instance.nextMatchActiveTime;if(tmp3 != 0L)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(tmp3, dest);
             }
             long tmp4 = instance.creationTime;if(tmp4 != 0L)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(tmp4, dest);
             }
             int tmp5 = instance.leagueLevel;if(tmp5 != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp5, dest);
             }
         }
@@ -325,32 +440,32 @@ namespace ProtoBuf
             // default.
             bool tmp1 = instance.isHuman;if(tmp1)
             {
-                ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(tmp1, dest);
             }
             int tmp2 = instance.flag;if(tmp2 != 0)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp2, dest);
             }
             int tmp3 = instance.wins;if(tmp3 != 0)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp3, dest);
             }
             int tmp4 = instance.points;if(tmp4 != 0)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp4, dest);
             }
             int tmp5 = instance.difficulty;if(tmp5 != 0)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp5, dest);
             }
             int tmp6 = instance.prevRank;if(tmp6 != 0)
             {
-                ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmp6, dest);
             }
         }
@@ -476,19 +591,19 @@ namespace ProtoBuf
             }
             bool tmp2 = instance.isRead;if(tmp2)
             {
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(tmp2, dest);
             }
             // timeReceived and timeRead are stored as raw Int64 values. The unit is whatever the
             // model uses, and 0 is not written.
             long tmp3 = instance.timeReceived;if(tmp3 != 0L)
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(tmp3, dest);
             }
             long tmp4 = instance.timeRead;if(tmp4 != 0L)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(tmp4, dest);
             }
             string tmp5 = instance.action;
@@ -555,4 +670,3 @@ namespace ProtoBuf
             return instance;
         }
     }
-}

@@ -1,0 +1,8 @@
+namespace ProtoModels
+{
+	public class CharacterLookProperty
+	{
+		public int type;
+		public int activeIndex;
+	}
+}

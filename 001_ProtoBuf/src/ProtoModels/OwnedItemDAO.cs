@@ -1,0 +1,7 @@
+namespace ProtoModels
+{
+	public class OwnedItemDAO
+	{
+		public string name;
+	}
+}

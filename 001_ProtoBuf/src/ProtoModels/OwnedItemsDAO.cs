@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ProtoModels
+{
+	public class OwnedItemsDAO
+	{
+		public List<OwnedItemDAO> ownedItems;
+	}
+}

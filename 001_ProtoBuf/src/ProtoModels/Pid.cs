@@ -1,0 +1,9 @@
+using ProtoBuf;
+
+namespace ProtoModels
+{
+	public class Pid : Extensible
+	{
+		public string pid;
+	}
+}
