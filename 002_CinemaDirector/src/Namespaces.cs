@@ -1,0 +1,8 @@
+// Namespaces of the game that VMatchWithGameType imports; nothing here uses what they hold.
+namespace AIPlayer
+{
+}
+
+namespace Lobby
+{
+}

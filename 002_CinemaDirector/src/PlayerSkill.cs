@@ -1,0 +1,11 @@
+public class PlayerSkill
+{
+  public enum SkillType
+  {
+    Serve,
+    Receive,
+    Spike,
+    Block,
+    Speed
+  }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class VolleyballBall : MonoBehaviour
+{
+	public Transform cachedTransform
+	{
+		get { return transform; }
+	}
+}
