@@ -87,7 +87,7 @@ namespace UnityEngine
                     list.Add(CopyValue(item, map));
                 return list;
             }
-            if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false))
+            if (type.IsClass && type.Assembly != typeof(object).Assembly && type.IsDefined(typeof(SerializableAttribute), false))
             {
                 object copy = Activator.CreateInstance(type, true);
                 CopyFields(value, copy, map);
