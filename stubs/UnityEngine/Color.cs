@@ -1,6 +1,4 @@
 // Stand-in for Unity's Color.
-using System.Globalization;
-
 namespace UnityEngine
 {
     public struct Color
@@ -19,10 +17,5 @@ namespace UnityEngine
         }
 
         public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
-
-        public override string ToString()
-        {
-            return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
-        }
     }
 }

@@ -11,10 +11,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         private bool active;
 
-        public GameObject() : this("GameObject")
-        {
-        }
-
         public GameObject(string name) : this(name, true)
         {
         }

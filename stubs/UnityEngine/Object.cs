@@ -95,10 +95,5 @@ namespace UnityEngine
             }
             return value;
         }
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 }
