@@ -30,7 +30,7 @@ public class GameStartScript : MonoBehaviour {
 
     public T InstantiateBehaviour<T>(GameObject prefab) where T : Component {
         var instance = Instantiate(prefab);
-        instance.transform.parent = match != null ? match.transform : transform;
+        instance.transform.parent = match.transform;
         return instance.GetComponent<T>();
     }
 }

@@ -22,7 +22,7 @@ namespace UnityEngine
             GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CopyTree(source, null, map);
-            foreach (KeyValuePair<object, object> pair in new List<KeyValuePair<object, object>>(map))
+            foreach (KeyValuePair<object, object> pair in map)
             {
                 if (pair.Key is MonoBehaviour)
                     CopyFields(pair.Key, pair.Value, map);
