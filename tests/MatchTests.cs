@@ -190,12 +190,18 @@ public class MatchTests : GameScene
         float doneAt = -1f;
         sequence.PlayAnimation(0, () => doneAt = Time.time - start);
         Assert.True(shown.activeSelf);
-        Engine.RunFrames(33, Frame);
-        // The second part starts after the first one's 0.5 s and its 0.5 s after.
+        Engine.RunFrames(5, Frame);
+        // The first part waits its 0.2 s before; the second follows its 0.5 s and the 0.5 s after.
+        Assert.Equal(Cutscene.CutsceneState.Inactive, sequence.animations[0].parts[0].animation.State);
+        Engine.RunFrames(3, Frame);
+        Assert.Equal(Cutscene.CutsceneState.Playing, sequence.animations[0].parts[0].animation.State);
+        Engine.RunFrames(26, Frame);
+        Assert.Equal(Cutscene.CutsceneState.Inactive, sequence.animations[0].parts[1].animation.State);
+        Engine.RunFrames(5, Frame);
         Assert.Equal(Cutscene.CutsceneState.Playing, sequence.animations[0].parts[1].animation.State);
         Assert.Equal(-1f, doneAt);
         Engine.RunFrames(20, Frame);
-        Assert.InRange(doneAt, 1.5f, 1.6f);
+        Assert.InRange(doneAt, 1.8f, 1.9f);
         Assert.False(shown.activeSelf);
 
         bool cancelledCalled = false;

@@ -39,12 +39,10 @@ public class GameAnimations : MonoBehaviour {
         HideAll();
         UITools.SetActive(animation.animationGameObject, true);
         foreach (var part in animation.parts) {
-            part.animation.Play();
-            // The wait starts after Play, so delayBefore overlaps the cutscene's playback instead
-            // of postponing its start.
             if (part.delayBefore > 0) {
                 yield return new WaitForSeconds(part.delayBefore);
             }
+            part.animation.Play();
             // Polled once per frame; the next part only starts after this cutscene leaves the
             // Playing state.
             while (part.animation.State == Cutscene.CutsceneState.Playing) {
