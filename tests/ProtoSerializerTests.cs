@@ -99,7 +99,7 @@ public class ProtoSerializerTests
                     winnings = prize,
                     rankRange = new List<SegmentedLeaderboard.RankRange>
                     {
-                        new SegmentedLeaderboard.RankRange { name = "top", prizes = prize, players = new List<Leaderboard.Ranking> { ranking, ranking } }
+                        new SegmentedLeaderboard.RankRange { name = "top", prizes = new SegmentedLeaderboard.RankRange.Prizes { gets_coins = 300, gest_cash = 5 }, players = new List<Leaderboard.Ranking> { ranking, ranking } }
                     }
                 }
             }
@@ -111,7 +111,8 @@ public class ProtoSerializerTests
         Assert.Equal("board", board.name);
         Assert.Equal(50, board.totalInLead);
         Assert.Equal(2, board.rankRange[0].players.Count);
-        Assert.Equal(UnknownField, Bytes(board.rankRange[0].prizes));
+        Assert.Equal(300, board.rankRange[0].prizes.gets_coins);
+        Assert.Equal(5, board.rankRange[0].prizes.gest_cash);
         Assert.Equal(UnknownField, Bytes(back.nonSegmentedLeaderboards[0]));
         AssertRoundTrip(new SegmentedLeaderboard.RankRange.Prizes { gets_coins = 300, gest_cash = 5 });
     }

@@ -186,7 +186,7 @@ using ProtoModels.Lead;
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard.RankRange(), source); }
                     // Existing prizes are merged into, so a second field 2 entry adds to the first
                     // instead of replacing it.
-                    var tmp2 = instance.prizes;SubItemToken tmp6;tmp6 = ProtoReader.StartSubItem(source);global::ProtoModels.Lead.Leaderboard.Prize tmp7;tmp7 = Read(tmp2, source);ProtoReader.EndSubItem(tmp6, source);var tmp3 = tmp7;if(tmp3 != null) { instance.prizes = tmp3; }
+                    var tmp2 = instance.prizes;SubItemToken tmp6;tmp6 = ProtoReader.StartSubItem(source);global::ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes tmp7;tmp7 = Read(tmp2, source);ProtoReader.EndSubItem(tmp6, source);var tmp3 = tmp7;if(tmp3 != null) { instance.prizes = tmp3; }
                     continue;
                 }
                 if (num == 3)

@@ -16,7 +16,7 @@ namespace ProtoModels.Lead
 		public class RankRange : Extensible
 		{
 			public string name;
-			public Leaderboard.Prize prizes;
+			public Prizes prizes;
 			// Filled in place by the reader, like rankRange.
 			public List<Leaderboard.Ranking> players = new List<Leaderboard.Ranking>();
 
