@@ -27,17 +27,17 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(score, dest);
 		}
-		int num = instance.stars;
-		if (num != 0)
+		int stars = instance.stars;
+		if (stars != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(stars, dest);
 		}
-		long num2 = instance.timestamp;
-		if (num2 != 0L)
+		long timestamp = instance.timestamp;
+		if (timestamp != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-			ProtoWriter.WriteInt64(num2, dest);
+			ProtoWriter.WriteInt64(timestamp, dest);
 		}
 	}
 
@@ -127,11 +127,10 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CarrerDAO), instance.GetType());
 		}
-		List<ProtoModels.CarrerStageDAO> list = instance.stages;
-		if (list != null)
+		List<ProtoModels.CarrerStageDAO> stages = instance.stages;
+		if (stages != null)
 		{
-			List<ProtoModels.CarrerStageDAO> list2 = list;
-			foreach (ProtoModels.CarrerStageDAO item in list2)
+			foreach (ProtoModels.CarrerStageDAO item in stages)
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 				// StartSubItem and EndSubItem frame the nested message so its length prefix can be
@@ -142,11 +141,11 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 		}
 		// Zero is not written, so after a read flag keeps the instance's starting value.
-		int num = instance.flag;
-		if (num != 0)
+		int flag = instance.flag;
+		if (flag != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(flag, dest);
 		}
 		string name = instance.name;
 		if (name != null)
@@ -181,13 +180,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber3 = source.FieldNumber;
 				do
 				{
-					List<ProtoModels.CarrerStageDAO> list2 = stages;
 					// The token bounds the nested read so the callee's loop stops at the
 					// sub-message end, and EndSubItem must follow before the next header.
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					ProtoModels.CarrerStageDAO item = Read((ProtoModels.CarrerStageDAO)null, source);
 					ProtoReader.EndSubItem(token, source);
-					list2.Add(item);
+					stages.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber3));
 				// When the instance already had a stages list, items were appended to it in place,
@@ -260,23 +258,23 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 			ProtoWriter.WriteString(name, dest);
 		}
-		int num = instance.stars;
-		if (num != 0)
+		int stars = instance.stars;
+		if (stars != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(stars, dest);
 		}
-		int num2 = instance.bestScore;
-		if (num2 != 0)
+		int bestScore = instance.bestScore;
+		if (bestScore != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num2, dest);
+			ProtoWriter.WriteInt32(bestScore, dest);
 		}
-		int num3 = instance.timesPlayed;
-		if (num3 != 0)
+		int timesPlayed = instance.timesPlayed;
+		if (timesPlayed != 0)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num3, dest);
+			ProtoWriter.WriteInt32(timesPlayed, dest);
 		}
 	}
 
@@ -352,17 +350,17 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CharacterLookProperty), instance.GetType());
 		}
-		int num = instance.type;
-		if (num != 0)
+		int type = instance.type;
+		if (type != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(type, dest);
 		}
-		int num2 = instance.activeIndex;
-		if (num2 != 0)
+		int activeIndex = instance.activeIndex;
+		if (activeIndex != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num2, dest);
+			ProtoWriter.WriteInt32(activeIndex, dest);
 		}
 	}
 
@@ -413,11 +411,10 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CloudSyncData), instance.GetType());
 		}
-		List<ProtoModels.CloudSyncData.CloudSyncFile> list = instance.files;
-		if (list != null)
+		List<ProtoModels.CloudSyncData.CloudSyncFile> files = instance.files;
+		if (files != null)
 		{
-			List<ProtoModels.CloudSyncData.CloudSyncFile> list2 = list;
-			foreach (ProtoModels.CloudSyncData.CloudSyncFile item in list2)
+			foreach (ProtoModels.CloudSyncData.CloudSyncFile item in files)
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
@@ -425,19 +422,19 @@ public sealed partial class ProtoSerializer : TypeModel
 				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		int num = instance.snapshotId;
-		if (num != 0)
+		int snapshotId = instance.snapshotId;
+		if (snapshotId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(snapshotId, dest);
 		}
-		string text = instance.snapshotGUID;
+		string snapshotGUID = instance.snapshotGUID;
 		// Both null and empty GUIDs are left out, so an empty snapshotGUID is not written as a
 		// present field.
-		if (text != null && !(text == ""))
+		if (snapshotGUID != null && snapshotGUID != "")
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-			ProtoWriter.WriteString(text, dest);
+			ProtoWriter.WriteString(snapshotGUID, dest);
 		}
 		// Writes back any unknown fields kept by Read, after the known ones.
 		ProtoWriter.AppendExtensionData(instance, dest);
@@ -457,10 +454,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new ProtoModels.CloudSyncData();
 					ProtoReader.NoteObject(instance, source);
 				}
-				List<ProtoModels.CloudSyncData.CloudSyncFile> list = instance.files;
-				if (list == null)
+				List<ProtoModels.CloudSyncData.CloudSyncFile> files = instance.files;
+				if (files == null)
 				{
-					list = new List<ProtoModels.CloudSyncData.CloudSyncFile>();
+					files = new List<ProtoModels.CloudSyncData.CloudSyncFile>();
 				}
 				// Each pass reads one element. TryReadFieldHeader only moves on when the next
 				// header has this same field number, so adjacent repeated entries are read in one
@@ -468,11 +465,10 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber2 = source.FieldNumber;
 				do
 				{
-					List<ProtoModels.CloudSyncData.CloudSyncFile> list2 = list;
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					ProtoModels.CloudSyncData.CloudSyncFile item = Read((ProtoModels.CloudSyncData.CloudSyncFile)null, source);
 					ProtoReader.EndSubItem(token, source);
-					list2.Add(item);
+					files.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber2));
 				break;
@@ -639,11 +635,10 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CloudSyncInfo), instance.GetType());
 		}
-		List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list = instance.files;
-		if (list != null)
+		List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> files = instance.files;
+		if (files != null)
 		{
-			List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list2 = list;
-			foreach (ProtoModels.CloudSyncInfo.CloudSyncFileInfo item in list2)
+			foreach (ProtoModels.CloudSyncInfo.CloudSyncFileInfo item in files)
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
 				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
@@ -676,11 +671,10 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber3 = source.FieldNumber;
 				do
 				{
-					List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list2 = files;
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					ProtoModels.CloudSyncInfo.CloudSyncFileInfo item = Read((ProtoModels.CloudSyncInfo.CloudSyncFileInfo)null, source);
 					ProtoReader.EndSubItem(token, source);
-					list2.Add(item);
+					files.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber3));
 				// As with stages, an existing files list is added to in place and is never
@@ -792,12 +786,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				// The current previousServerState is passed in, so a repeated field 2 merges into
 				// the same object instead of replacing it. With a null start, the callee creates
 				// the object.
-				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile = Read(instance.previousServerState, source);
+				ProtoModels.CloudSyncData.CloudSyncFile previousServerState = Read(instance.previousServerState, source);
 				ProtoReader.EndSubItem(token2, source);
-				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile2 = cloudSyncFile;
-				if (cloudSyncFile2 != null)
+				if (previousServerState != null)
 				{
-					instance.previousServerState = cloudSyncFile2;
+					instance.previousServerState = previousServerState;
 				}
 				break;
 			}
@@ -811,12 +804,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				SubItemToken token = ProtoReader.StartSubItem(source);
 				// Same merge rule as field 2: an existing serverState is filled in, not swapped
 				// out.
-				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile3 = Read(instance.serverState, source);
+				ProtoModels.CloudSyncData.CloudSyncFile serverState = Read(instance.serverState, source);
 				ProtoReader.EndSubItem(token, source);
-				ProtoModels.CloudSyncData.CloudSyncFile cloudSyncFile4 = cloudSyncFile3;
-				if (cloudSyncFile4 != null)
+				if (serverState != null)
 				{
-					instance.serverState = cloudSyncFile4;
+					instance.serverState = serverState;
 				}
 				break;
 			}
@@ -866,19 +858,18 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(ProtoModels.CombinationLeads), instance.GetType());
 		}
-		int num = instance.competitionIndex;
-		if (num != 0)
+		int competitionIndex = instance.competitionIndex;
+		if (competitionIndex != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-			ProtoWriter.WriteInt32(num, dest);
+			ProtoWriter.WriteInt32(competitionIndex, dest);
 		}
 		// Segmented and non-segmented boards use separate field numbers, 2 and 3, and each item is
 		// its own sub-message.
-		List<ProtoModels.Lead.SegmentedLeaderboard> list = instance.segmentedLeaderboards;
-		if (list != null)
+		List<ProtoModels.Lead.SegmentedLeaderboard> segmentedLeaderboards = instance.segmentedLeaderboards;
+		if (segmentedLeaderboards != null)
 		{
-			List<ProtoModels.Lead.SegmentedLeaderboard> list2 = list;
-			foreach (ProtoModels.Lead.SegmentedLeaderboard item in list2)
+			foreach (ProtoModels.Lead.SegmentedLeaderboard item in segmentedLeaderboards)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
@@ -886,24 +877,23 @@ public sealed partial class ProtoSerializer : TypeModel
 				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
-		List<ProtoModels.Lead.Leaderboard> list3 = instance.nonSegmentedLeaderboards;
-		if (list3 != null)
+		List<ProtoModels.Lead.Leaderboard> nonSegmentedLeaderboards = instance.nonSegmentedLeaderboards;
+		if (nonSegmentedLeaderboards != null)
 		{
-			List<ProtoModels.Lead.Leaderboard> list4 = list3;
-			foreach (ProtoModels.Lead.Leaderboard item2 in list4)
+			foreach (ProtoModels.Lead.Leaderboard item in nonSegmentedLeaderboards)
 			{
 				ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-				SubItemToken token2 = ProtoWriter.StartSubItem(item2, dest);
-				Write(item2, dest);
-				ProtoWriter.EndSubItem(token2, dest);
+				SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoWriter.EndSubItem(token, dest);
 			}
 		}
 		// A zero end timestamp is omitted.
-		long num2 = instance.compEndTimestamp;
-		if (num2 != 0L)
+		long compEndTimestamp = instance.compEndTimestamp;
+		if (compEndTimestamp != 0L)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-			ProtoWriter.WriteInt64(num2, dest);
+			ProtoWriter.WriteInt64(compEndTimestamp, dest);
 		}
 		ProtoWriter.AppendExtensionData(instance, dest);
 	}
