@@ -14,40 +14,50 @@ using ProtoModels.Lead;
         static void Write(global::ProtoModels.Lead.SegmentedLeaderboard instance, ProtoWriter dest)
         {
             if(instance.GetType() != typeof(global::ProtoModels.Lead.SegmentedLeaderboard)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.Lead.SegmentedLeaderboard), instance.GetType()); }
-            string tmp0 = instance.name;
-            if (tmp0 != null)
+            string name = instance.name;
+            if (name != null)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                ProtoWriter.WriteString(tmp0, dest);
+                ProtoWriter.WriteString(name, dest);
             }
-            int tmp1 = instance.priority;if(tmp1 != 0)
+            int priority = instance.priority;
+            if (priority != 0)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp1, dest);
+                ProtoWriter.WriteInt32(priority, dest);
             }
-            List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange> tmp2 = instance.rankRange;
-            if (tmp2 != null)
+            List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange> rankRange = instance.rankRange;
+            if (rankRange != null)
             {
-                List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange>.Enumerator en = tmp2.GetEnumerator();
-                while (en.MoveNext())
-                { ProtoWriter.WriteFieldHeader(3, WireType.String, dest);SubItemToken tmp3 = ProtoWriter.StartSubItem(en.Current, dest);Write(en.Current, dest);ProtoWriter.EndSubItem(tmp3, dest); }
+                foreach (global::ProtoModels.Lead.SegmentedLeaderboard.RankRange item in rankRange)
+                {
+                    ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                    Write(item, dest);
+                    ProtoWriter.EndSubItem(token, dest);
+                }
             }
-            var tmp4 = instance.player;
-            if (tmp4 != null)
+            var player = instance.player;
+            if (player != null)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-                SubItemToken tmp5 = ProtoWriter.StartSubItem(tmp4, dest);Write(tmp4, dest);ProtoWriter.EndSubItem(tmp5, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(player, dest);
+                Write(player, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
-            var tmp6 = instance.winnings;
-            if (tmp6 != null)
+            var winnings = instance.winnings;
+            if (winnings != null)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-                SubItemToken tmp7 = ProtoWriter.StartSubItem(tmp6, dest);Write(tmp6, dest);ProtoWriter.EndSubItem(tmp7, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(winnings, dest);
+                Write(winnings, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
-            int tmp8 = instance.totalInLead;if(tmp8 != 0)
+            int totalInLead = instance.totalInLead;
+            if (totalInLead != 0)
             {
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp8, dest);
+                ProtoWriter.WriteInt32(totalInLead, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -70,10 +80,10 @@ using ProtoModels.Lead;
                     // registers it with the reader before any child is read, so reference tracking
                     // sees it in the same order as the writer did.
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard(), source); }
-                    var tmp0 = source.ReadString();
+                    var name = source.ReadString();
                     // A null string keeps the current value, so merging into an existing instance
                     // does not clear the name.
-                    if (tmp0 != null) { instance.name = tmp0; }
+                    if (name != null) { instance.name = name; }
                     continue;
                 }
                 if (num == 2)
@@ -85,15 +95,22 @@ using ProtoModels.Lead;
                 if (num == 3)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard(), source); }
-                    var tmp0 = instance.rankRange;
-                    if(tmp0 == null) { tmp0 = new List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange>(); }
+                    var rankRange = instance.rankRange;
+                    if (rankRange == null) { rankRange = new List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange>(); }
                     // The field number is saved so the loop below consumes every back-to-back
                     // entry with the same number in one pass. Entries split by other fields
                     // re-enter this branch and are appended to the same list.
-                    int tmpFieldNumber = source.FieldNumber;
+                    int fieldNumber = source.FieldNumber;
                     // Each rank range is its own length-prefixed sub-item. EndSubItem must follow
                     // the inner Read so the reader resumes exactly after that range's bytes.
-                    do { List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange> tmp1 = tmp0; SubItemToken tmp5; tmp5 = ProtoReader.StartSubItem(source);global::ProtoModels.Lead.SegmentedLeaderboard.RankRange tmp4; tmp4 = Read((global::ProtoModels.Lead.SegmentedLeaderboard.RankRange)null, source);ProtoReader.EndSubItem(tmp5, source); tmp1.Add(tmp4); } while (source.TryReadFieldHeader(tmpFieldNumber));
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        global::ProtoModels.Lead.SegmentedLeaderboard.RankRange item = Read((global::ProtoModels.Lead.SegmentedLeaderboard.RankRange)null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        rankRange.Add(item);
+                    }
+                    while (source.TryReadFieldHeader(fieldNumber));
                     continue;
                 }
                 if (num == 4)
@@ -102,14 +119,20 @@ using ProtoModels.Lead;
                     // The current player, if set, is handed to the Ranking reader, so repeated
                     // field 4 entries merge into one object rather than overwriting it. The result
                     // is stored only when non-null.
-                    var tmp2 = instance.player;SubItemToken tmp6;tmp6 = ProtoReader.StartSubItem(source);global::ProtoModels.Lead.Leaderboard.Ranking tmp7;tmp7 = Read(tmp2, source);ProtoReader.EndSubItem(tmp6, source);var tmp3 = tmp7;if(tmp3 != null) { instance.player = tmp3; }
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    global::ProtoModels.Lead.Leaderboard.Ranking player = Read(instance.player, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (player != null) { instance.player = player; }
                     continue;
                 }
                 if (num == 5)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard(), source); }
                     // The winnings field is merged the same way as the player field.
-                    var tmp2 = instance.winnings;SubItemToken tmp6;tmp6 = ProtoReader.StartSubItem(source);global::ProtoModels.Lead.Leaderboard.Prize tmp7;tmp7 = Read(tmp2, source);ProtoReader.EndSubItem(tmp6, source);var tmp3 = tmp7;if(tmp3 != null) { instance.winnings = tmp3; }
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    global::ProtoModels.Lead.Leaderboard.Prize winnings = Read(instance.winnings, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (winnings != null) { instance.winnings = winnings; }
                     continue;
                 }
                 if (num == 6)
@@ -137,29 +160,34 @@ using ProtoModels.Lead;
             // Subclasses are rejected because only this exact type's fields would be written, and
             // the reader would rebuild the base type.
             if(instance.GetType() != typeof(global::ProtoModels.Lead.SegmentedLeaderboard.RankRange)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.Lead.SegmentedLeaderboard.RankRange), instance.GetType()); }
-            string tmp0 = instance.name;
-            if (tmp0 != null)
-            {if(tmp0 != "")
+            string name = instance.name;
+            if (name != null && name != "")
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                ProtoWriter.WriteString(tmp0, dest);
-            }}
-            var tmp1 = instance.prizes;
-            if (tmp1 != null)
+                ProtoWriter.WriteString(name, dest);
+            }
+            var prizes = instance.prizes;
+            if (prizes != null)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 // StartSubItem reserves the length prefix and EndSubItem fills it in, so the
                 // nested Write must sit between them.
-                SubItemToken tmp2 = ProtoWriter.StartSubItem(tmp1, dest);Write(tmp1, dest);ProtoWriter.EndSubItem(tmp2, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(prizes, dest);
+                Write(prizes, dest);
+                ProtoWriter.EndSubItem(token, dest);
             }
-            List<global::ProtoModels.Lead.Leaderboard.Ranking> tmp3 = instance.players;
-            if (tmp3 != null)
+            List<global::ProtoModels.Lead.Leaderboard.Ranking> players = instance.players;
+            if (players != null)
             {
-                List<global::ProtoModels.Lead.Leaderboard.Ranking>.Enumerator en = tmp3.GetEnumerator();
                 // Each player is written under its own field 3 header. The reader gathers
                 // consecutive headers into one list, which keeps the order of the list.
-                while (en.MoveNext())
-                { ProtoWriter.WriteFieldHeader(3, WireType.String, dest);SubItemToken tmp4 = ProtoWriter.StartSubItem(en.Current, dest);Write(en.Current, dest);ProtoWriter.EndSubItem(tmp4, dest); }
+                foreach (global::ProtoModels.Lead.Leaderboard.Ranking item in players)
+                {
+                    ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                    Write(item, dest);
+                    ProtoWriter.EndSubItem(token, dest);
+                }
             }
             // This re-emits any unknown fields captured when the object was read, after the known
             // fields.
@@ -177,8 +205,8 @@ using ProtoModels.Lead;
                 if (num == 1)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard.RankRange(), source); }
-                    var tmp0 = source.ReadString();
-                    if (tmp0 != null) { instance.name = tmp0; }
+                    var name = source.ReadString();
+                    if (name != null) { instance.name = name; }
                     continue;
                 }
                 if (num == 2)
@@ -186,18 +214,28 @@ using ProtoModels.Lead;
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard.RankRange(), source); }
                     // Existing prizes are merged into, so a second field 2 entry adds to the first
                     // instead of replacing it.
-                    var tmp2 = instance.prizes;SubItemToken tmp6;tmp6 = ProtoReader.StartSubItem(source);global::ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes tmp7;tmp7 = Read(tmp2, source);ProtoReader.EndSubItem(tmp6, source);var tmp3 = tmp7;if(tmp3 != null) { instance.prizes = tmp3; }
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    global::ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes prizes = Read(instance.prizes, source);
+                    ProtoReader.EndSubItem(token, source);
+                    if (prizes != null) { instance.prizes = prizes; }
                     continue;
                 }
                 if (num == 3)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard.RankRange(), source); }
-                    var tmp0 = instance.players;
-                    if(tmp0 == null) { tmp0 = new List<global::ProtoModels.Lead.Leaderboard.Ranking>(); }
-                    int tmpFieldNumber = source.FieldNumber;
+                    var players = instance.players;
+                    if (players == null) { players = new List<global::ProtoModels.Lead.Leaderboard.Ranking>(); }
+                    int fieldNumber = source.FieldNumber;
                     // Players are read into fresh Ranking objects (null is passed), so each entry
                     // in the list is a separate object.
-                    do { List<global::ProtoModels.Lead.Leaderboard.Ranking> tmp1 = tmp0; SubItemToken tmp5; tmp5 = ProtoReader.StartSubItem(source);global::ProtoModels.Lead.Leaderboard.Ranking tmp4; tmp4 = Read((global::ProtoModels.Lead.Leaderboard.Ranking)null, source);ProtoReader.EndSubItem(tmp5, source); tmp1.Add(tmp4); } while (source.TryReadFieldHeader(tmpFieldNumber));
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        global::ProtoModels.Lead.Leaderboard.Ranking item = Read((global::ProtoModels.Lead.Leaderboard.Ranking)null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        players.Add(item);
+                    }
+                    while (source.TryReadFieldHeader(fieldNumber));
                     continue;
                 }
                 if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard.RankRange(), source); }
@@ -216,15 +254,17 @@ using ProtoModels.Lead;
             if(instance.GetType() != typeof(global::ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.Lead.SegmentedLeaderboard.RankRange.Prizes), instance.GetType()); }
             // Int32 values go out as varints. For example, 300 takes 2 bytes, while a negative
             // value such as -1 is sign-extended and always takes 10 bytes.
-            int tmp0 = instance.gets_coins;if(tmp0 != 0)
+            int gets_coins = instance.gets_coins;
+            if (gets_coins != 0)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp0, dest);
+                ProtoWriter.WriteInt32(gets_coins, dest);
             }
-            int tmp1 = instance.gest_cash;if(tmp1 != 0)
+            int gest_cash = instance.gest_cash;
+            if (gest_cash != 0)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp1, dest);
+                ProtoWriter.WriteInt32(gest_cash, dest);
             }
             ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -333,36 +373,44 @@ using ProtoModels.Lead;
         static void Write(global::ProtoModels.LeagueDAO instance, ProtoWriter dest)
         {
             if(instance.GetType() != typeof(global::ProtoModels.LeagueDAO)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.LeagueDAO), instance.GetType()); }
-            List<global::ProtoModels.LeagueMemberDAO> tmp0 = instance.participants;
-            if (tmp0 != null)
+            List<global::ProtoModels.LeagueMemberDAO> participants = instance.participants;
+            if (participants != null)
             {
-                List<global::ProtoModels.LeagueMemberDAO>.Enumerator en = tmp0.GetEnumerator();
-                while (en.MoveNext())
-                { ProtoWriter.WriteFieldHeader(1, WireType.String, dest);SubItemToken tmp1 = ProtoWriter.StartSubItem(en.Current, dest);Write(en.Current, dest);ProtoWriter.EndSubItem(tmp1, dest); }
+                foreach (global::ProtoModels.LeagueMemberDAO item in participants)
+                {
+                    ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                    Write(item, dest);
+                    ProtoWriter.EndSubItem(token, dest);
+                }
             }
             // Zero counts and times are omitted, so a zero value round-trips only if the type's
             // default is also zero.
-            int tmp2 = instance.machesPlayed;if(tmp2 != 0)
+            int machesPlayed = instance.machesPlayed;
+            if (machesPlayed != 0)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp2, dest);
+                ProtoWriter.WriteInt32(machesPlayed, dest);
             }
             // Times are 64-bit varints. A value written as 0 is indistinguishable from "never set"
             // when read back.
-            long tmp3 = instance.nextMatchActiveTime;if(tmp3 != 0L)
+            long nextMatchActiveTime = instance.nextMatchActiveTime;
+            if (nextMatchActiveTime != 0L)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteInt64(tmp3, dest);
+                ProtoWriter.WriteInt64(nextMatchActiveTime, dest);
             }
-            long tmp4 = instance.creationTime;if(tmp4 != 0L)
+            long creationTime = instance.creationTime;
+            if (creationTime != 0L)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt64(tmp4, dest);
+                ProtoWriter.WriteInt64(creationTime, dest);
             }
-            int tmp5 = instance.leagueLevel;if(tmp5 != 0)
+            int leagueLevel = instance.leagueLevel;
+            if (leagueLevel != 0)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp5, dest);
+                ProtoWriter.WriteInt32(leagueLevel, dest);
             }
         }
         /// <summary>
@@ -377,16 +425,23 @@ using ProtoModels.Lead;
                 if (num == 1)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.LeagueDAO(), source); }
-                    var tmp0 = instance.participants;
+                    var participants = instance.participants;
                     // The original reference is kept so the code can tell whether a new list had
                     // to be made.
-                    var tmp1 = tmp0;
-                    if(tmp0 == null) { tmp0 = new List<global::ProtoModels.LeagueMemberDAO>(); }
-                    int tmpFieldNumber = source.FieldNumber;
-                    do { List<global::ProtoModels.LeagueMemberDAO> tmp2 = tmp0; SubItemToken tmp5; tmp5 = ProtoReader.StartSubItem(source);global::ProtoModels.LeagueMemberDAO tmp4; tmp4 = Read((global::ProtoModels.LeagueMemberDAO)null, source);ProtoReader.EndSubItem(tmp5, source); tmp2.Add(tmp4); } while (source.TryReadFieldHeader(tmpFieldNumber));
+                    var oldParticipants = participants;
+                    if (participants == null) { participants = new List<global::ProtoModels.LeagueMemberDAO>(); }
+                    int fieldNumber = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        global::ProtoModels.LeagueMemberDAO item = Read((global::ProtoModels.LeagueMemberDAO)null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        participants.Add(item);
+                    }
+                    while (source.TryReadFieldHeader(fieldNumber));
                     // The property is assigned only when a new list was created. An existing list
                     // has already been filled in place, so assigning it would be redundant.
-                    tmp1 = ReferenceEquals(tmp1, tmp0) ? null : tmp0;if(tmp1 != null) { instance.participants = tmp1; }
+                    if (!ReferenceEquals(oldParticipants, participants)) { instance.participants = participants; }
                     continue;
                 }
                 if (num == 2)
@@ -428,45 +483,51 @@ using ProtoModels.Lead;
         static void Write(global::ProtoModels.LeagueMemberDAO instance, ProtoWriter dest)
         {
             if(instance.GetType() != typeof(global::ProtoModels.LeagueMemberDAO)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.LeagueMemberDAO), instance.GetType()); }
-            string tmp0 = instance.name;
+            string name = instance.name;
             // Only null is left out. An empty name is written, so it reads back as empty rather
             // than as the default.
-            if (tmp0 != null)
+            if (name != null)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                ProtoWriter.WriteString(tmp0, dest);
+                ProtoWriter.WriteString(name, dest);
             }
             // Booleans are written only when true. A missing field 2 on read leaves isHuman at its
             // default.
-            bool tmp1 = instance.isHuman;if(tmp1)
+            bool isHuman = instance.isHuman;
+            if (isHuman)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(tmp1, dest);
+                ProtoWriter.WriteBoolean(isHuman, dest);
             }
-            int tmp2 = instance.flag;if(tmp2 != 0)
+            int flag = instance.flag;
+            if (flag != 0)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp2, dest);
+                ProtoWriter.WriteInt32(flag, dest);
             }
-            int tmp3 = instance.wins;if(tmp3 != 0)
+            int wins = instance.wins;
+            if (wins != 0)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp3, dest);
+                ProtoWriter.WriteInt32(wins, dest);
             }
-            int tmp4 = instance.points;if(tmp4 != 0)
+            int points = instance.points;
+            if (points != 0)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp4, dest);
+                ProtoWriter.WriteInt32(points, dest);
             }
-            int tmp5 = instance.difficulty;if(tmp5 != 0)
+            int difficulty = instance.difficulty;
+            if (difficulty != 0)
             {
                 ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp5, dest);
+                ProtoWriter.WriteInt32(difficulty, dest);
             }
-            int tmp6 = instance.prevRank;if(tmp6 != 0)
+            int prevRank = instance.prevRank;
+            if (prevRank != 0)
             {
                 ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(tmp6, dest);
+                ProtoWriter.WriteInt32(prevRank, dest);
             }
         }
         /// <summary>
@@ -481,8 +542,8 @@ using ProtoModels.Lead;
                 if (num == 1)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.LeagueMemberDAO(), source); }
-                    var tmp0 = source.ReadString();
-                    if (tmp0 != null) { instance.name = tmp0; }
+                    var name = source.ReadString();
+                    if (name != null) { instance.name = name; }
                     continue;
                 }
                 if (num == 2)
@@ -534,12 +595,16 @@ using ProtoModels.Lead;
         static void Write(global::ProtoModels.MailMessages instance, ProtoWriter dest)
         {
             if(instance.GetType() != typeof(global::ProtoModels.MailMessages)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.MailMessages), instance.GetType()); }
-            List<global::ProtoModels.MailMessages.Message> tmp0 = instance.messages;
-            if (tmp0 != null)
+            List<global::ProtoModels.MailMessages.Message> messages = instance.messages;
+            if (messages != null)
             {
-                List<global::ProtoModels.MailMessages.Message>.Enumerator en = tmp0.GetEnumerator();
-                while (en.MoveNext())
-                { ProtoWriter.WriteFieldHeader(1, WireType.String, dest);SubItemToken tmp1 = ProtoWriter.StartSubItem(en.Current, dest);Write(en.Current, dest);ProtoWriter.EndSubItem(tmp1, dest); }
+                foreach (global::ProtoModels.MailMessages.Message item in messages)
+                {
+                    ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+                    SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+                    Write(item, dest);
+                    ProtoWriter.EndSubItem(token, dest);
+                }
             }
         }
         /// <summary>
@@ -554,13 +619,20 @@ using ProtoModels.Lead;
                 if (num == 1)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.MailMessages(), source); }
-                    var tmp0 = instance.messages;
-                    var tmp1 = tmp0;
-                    if(tmp0 == null) { tmp0 = new List<global::ProtoModels.MailMessages.Message>(); }
-                    int tmpFieldNumber = source.FieldNumber;
-                    do { List<global::ProtoModels.MailMessages.Message> tmp2 = tmp0; SubItemToken tmp5; tmp5 = ProtoReader.StartSubItem(source);global::ProtoModels.MailMessages.Message tmp4; tmp4 = Read((global::ProtoModels.MailMessages.Message)null, source);ProtoReader.EndSubItem(tmp5, source); tmp2.Add(tmp4); } while (source.TryReadFieldHeader(tmpFieldNumber));
+                    var messages = instance.messages;
+                    var oldMessages = messages;
+                    if (messages == null) { messages = new List<global::ProtoModels.MailMessages.Message>(); }
+                    int fieldNumber = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        global::ProtoModels.MailMessages.Message item = Read((global::ProtoModels.MailMessages.Message)null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        messages.Add(item);
+                    }
+                    while (source.TryReadFieldHeader(fieldNumber));
                     // The messages property is assigned only when the list was created here.
-                    tmp1 = ReferenceEquals(tmp1, tmp0) ? null : tmp0;if(tmp1 != null) { instance.messages = tmp1; }
+                    if (!ReferenceEquals(oldMessages, messages)) { instance.messages = messages; }
                     continue;
                 }
                 if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.MailMessages(), source); }
@@ -577,40 +649,43 @@ using ProtoModels.Lead;
         static void Write(global::ProtoModels.MailMessages.Message instance, ProtoWriter dest)
         {
             if(instance.GetType() != typeof(global::ProtoModels.MailMessages.Message)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoModels.MailMessages.Message), instance.GetType()); }
-            string tmp0 = instance.senderName;
-            if (tmp0 != null)
+            string senderName = instance.senderName;
+            if (senderName != null)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-                ProtoWriter.WriteString(tmp0, dest);
+                ProtoWriter.WriteString(senderName, dest);
             }
-            string tmp1 = instance.text;
-            if (tmp1 != null)
+            string text = instance.text;
+            if (text != null)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-                ProtoWriter.WriteString(tmp1, dest);
+                ProtoWriter.WriteString(text, dest);
             }
-            bool tmp2 = instance.isRead;if(tmp2)
+            bool isRead = instance.isRead;
+            if (isRead)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-                ProtoWriter.WriteBoolean(tmp2, dest);
+                ProtoWriter.WriteBoolean(isRead, dest);
             }
             // timeReceived and timeRead are stored as raw Int64 values. The unit is whatever the
             // model uses, and 0 is not written.
-            long tmp3 = instance.timeReceived;if(tmp3 != 0L)
+            long timeReceived = instance.timeReceived;
+            if (timeReceived != 0L)
             {
                 ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-                ProtoWriter.WriteInt64(tmp3, dest);
+                ProtoWriter.WriteInt64(timeReceived, dest);
             }
-            long tmp4 = instance.timeRead;if(tmp4 != 0L)
+            long timeRead = instance.timeRead;
+            if (timeRead != 0L)
             {
                 ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-                ProtoWriter.WriteInt64(tmp4, dest);
+                ProtoWriter.WriteInt64(timeRead, dest);
             }
-            string tmp5 = instance.action;
-            if (tmp5 != null)
+            string action = instance.action;
+            if (action != null)
             {
                 ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-                ProtoWriter.WriteString(tmp5, dest);
+                ProtoWriter.WriteString(action, dest);
             }
         }
         /// <summary>
@@ -627,15 +702,15 @@ using ProtoModels.Lead;
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.MailMessages.Message(), source); }
                     // ReadString never yields null for a present field, so this check only guards
                     // the assignment pattern that the other readers share.
-                    var tmp0 = source.ReadString();
-                    if (tmp0 != null) { instance.senderName = tmp0; }
+                    var senderName = source.ReadString();
+                    if (senderName != null) { instance.senderName = senderName; }
                     continue;
                 }
                 if (num == 2)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.MailMessages.Message(), source); }
-                    var tmp0 = source.ReadString();
-                    if (tmp0 != null) { instance.text = tmp0; }
+                    var text = source.ReadString();
+                    if (text != null) { instance.text = text; }
                     continue;
                 }
                 if (num == 3)
@@ -659,8 +734,8 @@ using ProtoModels.Lead;
                 if (num == 6)
                 {
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.MailMessages.Message(), source); }
-                    var tmp0 = source.ReadString();
-                    if (tmp0 != null) { instance.action = tmp0; }
+                    var action = source.ReadString();
+                    if (action != null) { instance.action = action; }
                     continue;
                 }
                 if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.MailMessages.Message(), source); }
