@@ -31,10 +31,10 @@ public sealed partial class ProtoSerializer : TypeModel {
             switch(obj.linkType) {
             
             case global::ProtoModels.ActionLinkType.None:
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(0)), dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
             case global::ProtoModels.ActionLinkType.AppStore:
-                global::ProtoBuf.ProtoWriter.WriteInt32(((int)(1)), dest);
+                global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
             default:
                 global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj.linkType);
@@ -167,17 +167,17 @@ public sealed partial class ProtoSerializer : TypeModel {
                     global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ProtoModels.MessageAdConfigModel(), source);
                 }
                 {
-                    int tmp = source.ReadInt32();
-                    switch(tmp) {
+                    int value = source.ReadInt32();
+                    switch(value) {
                                     
-                    case ((int)(0)):
+                    case 0:
                         obj.linkType = global::ProtoModels.ActionLinkType.None;
                         break;
-                    case ((int)(1)):
+                    case 1:
                         obj.linkType = global::ProtoModels.ActionLinkType.AppStore;
                         break;
                     default:
-                        source.ThrowEnumException(typeof(global::ProtoModels.ActionLinkType), tmp);
+                        source.ThrowEnumException(typeof(global::ProtoModels.ActionLinkType), value);
                         break;
                     }
                 }
@@ -274,7 +274,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         if(obj == null) {
             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ProtoModels.MessageAdConfigModel(), source);
         }
-        return (global::ProtoModels.MessageAdConfigModel)obj;
+        return obj;
     }
     #endregion
     #region ProtoModels.OwnedItemDAO
@@ -319,7 +319,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         if(obj == null) {
             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ProtoModels.OwnedItemDAO(), source);
         }
-        return (global::ProtoModels.OwnedItemDAO)obj;
+        return obj;
     }
     #endregion
     #region ProtoModels.OwnedItemsDAO
@@ -369,8 +369,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                     // Only a list created here is stored back. An existing list was filled in
                     // place, so reading into a populated instance appends to its items rather than
                     // replacing them.
-                    var newList = ReferenceEquals(oldList, list) ? null : list; 
-                    if (newList != null) obj.ownedItems = newList;
+                    if (!ReferenceEquals(oldList, list)) obj.ownedItems = list;
                 }
                 break;
             default:
@@ -384,7 +383,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         if(obj == null) {
             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ProtoModels.OwnedItemsDAO(), source);
         }
-        return (global::ProtoModels.OwnedItemsDAO)obj;
+        return obj;
     }
     #endregion
     #region ProtoModels.Pid
@@ -429,7 +428,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         if(obj == null) {
             global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ProtoModels.Pid(), source);
         }
-        return (global::ProtoModels.Pid)obj;
+        return obj;
     }
     #endregion
 }
