@@ -84,10 +84,10 @@ public class CoachCardDisplay : MonoBehaviour
   private void SetStars(int starCount)
   {
     int i = 0;
-    foreach (UISprite start in this.ratingStars)
+    foreach (UISprite star in this.ratingStars)
     {
       bool isLit = (i < starCount);
-      UITools.SetActive(start, isLit);
+      UITools.SetActive(star, isLit);
       ++i;
     }
   }

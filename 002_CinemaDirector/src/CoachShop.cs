@@ -81,7 +81,6 @@ public class CoachShop : MonoBehaviour
   {
     GameObject holder = table.gameObject;
 
-    int index = 0;
     int itemIndex = 0;
 
     UITools.SetActive(tableItemPrefab, false);

@@ -37,7 +37,6 @@ public class PlayersShop : MonoBehaviour
   {
     GameObject holder = table.gameObject;
 
-    int index = 0;
     int itemIndex = 0;
 
     UITools.SetActive(tableItemPrefab, false);

@@ -15,8 +15,7 @@ public class ProgressCameraBehaviour : CameraBehaviour {
     }
 
     public Quaternion AxisRotation() {
-        Quaternion axisRotation = Quaternion.LookRotation(player.team.myCourtSide * Vector3.forward);
-        return axisRotation;
+        return Quaternion.LookRotation(player.team.myCourtSide * Vector3.forward);
     }
 
     public Vector3 DesiredPosition(Quaternion axisRotation) {

@@ -7,12 +7,12 @@ public class TrainingDetailsHeader : MonoBehaviour {
 
 	public UISprite upgradeButton;
 
-	protected string name;
+	protected string title;
 	protected string iconName;
 
 	public void Init( PlayerSkill.SkillType skillType, string name, string iconName )
 	{
-		this.name = name;
+		this.title = name;
 		this.iconName = iconName;
 		Show();
 	}
@@ -20,7 +20,7 @@ public class TrainingDetailsHeader : MonoBehaviour {
 	protected void Show()
 	{
 		UITools.ChangeSprite( titleIcon, iconName );
-		UITools.ChangeText( titleLabel, name );
+		UITools.ChangeText( titleLabel, title );
 
 		var activeRoom = TrainingRoomUpgrades.instance.GetActiveTrainingRoom();
 		var nextRoom = TrainingRoomUpgrades.instance.GetNextTrainingRoom();
