@@ -170,14 +170,13 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(instance, source);
 				}
 				List<ProtoModels.CarrerStageDAO> stages = instance.stages;
-				List<ProtoModels.CarrerStageDAO> list = stages;
+				List<ProtoModels.CarrerStageDAO> oldStages = stages;
 				if (stages == null)
 				{
 					stages = new List<ProtoModels.CarrerStageDAO>();
 				}
 				// The first header was already consumed by the outer loop; later adjacent ones are
 				// consumed by TryReadFieldHeader.
-				int fieldNumber3 = source.FieldNumber;
 				do
 				{
 					// The token bounds the nested read so the callee's loop stops at the
@@ -187,16 +186,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 					stages.Add(item);
 				}
-				while (source.TryReadFieldHeader(fieldNumber3));
+				while (source.TryReadFieldHeader(fieldNumber));
 				// When the instance already had a stages list, items were appended to it in place,
-				// so the reference is dropped here to skip reassignment. Only a freshly created
-				// list is stored back. Several separate runs of field 1 therefore add up in one
-				// list.
-				if (list == stages)
-				{
-					stages = null;
-				}
-				if (stages != null)
+				// so it is not assigned again. Only a freshly created list is stored back. Several
+				// separate runs of field 1 therefore add up in one list.
+				if (oldStages != stages)
 				{
 					instance.stages = stages;
 				}
@@ -462,7 +456,6 @@ public sealed partial class ProtoSerializer : TypeModel
 				// Each pass reads one element. TryReadFieldHeader only moves on when the next
 				// header has this same field number, so adjacent repeated entries are read in one
 				// go.
-				int fieldNumber2 = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -470,7 +463,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 					files.Add(item);
 				}
-				while (source.TryReadFieldHeader(fieldNumber2));
+				while (source.TryReadFieldHeader(fieldNumber));
 				break;
 			}
 			case 2:
@@ -663,12 +656,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(instance, source);
 				}
 				List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> files = instance.files;
-				List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> list = files;
+				List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo> oldFiles = files;
 				if (files == null)
 				{
 					files = new List<ProtoModels.CloudSyncInfo.CloudSyncFileInfo>();
 				}
-				int fieldNumber3 = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -676,14 +668,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 					files.Add(item);
 				}
-				while (source.TryReadFieldHeader(fieldNumber3));
+				while (source.TryReadFieldHeader(fieldNumber));
 				// As with stages, an existing files list is added to in place and is never
 				// replaced; only a list created here is assigned.
-				if (list == files)
-				{
-					files = null;
-				}
-				if (files != null)
+				if (oldFiles != files)
 				{
 					instance.files = files;
 				}
@@ -921,12 +909,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(instance, source);
 				}
 				List<ProtoModels.Lead.SegmentedLeaderboard> segmentedLeaderboards = instance.segmentedLeaderboards;
-				List<ProtoModels.Lead.SegmentedLeaderboard> list = segmentedLeaderboards;
+				List<ProtoModels.Lead.SegmentedLeaderboard> oldSegmentedLeaderboards = segmentedLeaderboards;
 				if (segmentedLeaderboards == null)
 				{
 					segmentedLeaderboards = new List<ProtoModels.Lead.SegmentedLeaderboard>();
 				}
-				int fieldNumber2 = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -934,13 +921,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 					segmentedLeaderboards.Add(item);
 				}
-				while (source.TryReadFieldHeader(fieldNumber2));
+				while (source.TryReadFieldHeader(fieldNumber));
 				// Only a list created here is stored back; an existing one was added to in place.
-				if (list == segmentedLeaderboards)
-				{
-					segmentedLeaderboards = null;
-				}
-				if (segmentedLeaderboards != null)
+				if (oldSegmentedLeaderboards != segmentedLeaderboards)
 				{
 					instance.segmentedLeaderboards = segmentedLeaderboards;
 				}
@@ -954,12 +937,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(instance, source);
 				}
 				List<ProtoModels.Lead.Leaderboard> nonSegmentedLeaderboards = instance.nonSegmentedLeaderboards;
-				List<ProtoModels.Lead.Leaderboard> list = nonSegmentedLeaderboards;
+				List<ProtoModels.Lead.Leaderboard> oldNonSegmentedLeaderboards = nonSegmentedLeaderboards;
 				if (nonSegmentedLeaderboards == null)
 				{
 					nonSegmentedLeaderboards = new List<ProtoModels.Lead.Leaderboard>();
 				}
-				int fieldNumber3 = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -967,13 +949,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 					nonSegmentedLeaderboards.Add(item);
 				}
-				while (source.TryReadFieldHeader(fieldNumber3));
+				while (source.TryReadFieldHeader(fieldNumber));
 				// Only a list created here is stored back; an existing one was added to in place.
-				if (list == nonSegmentedLeaderboards)
-				{
-					nonSegmentedLeaderboards = null;
-				}
-				if (nonSegmentedLeaderboards != null)
+				if (oldNonSegmentedLeaderboards != nonSegmentedLeaderboards)
 				{
 					instance.nonSegmentedLeaderboards = nonSegmentedLeaderboards;
 				}
