@@ -354,7 +354,6 @@ public sealed partial class ProtoSerializer : TypeModel {
                 {
                     var oldList = obj.ownedItems; 
                     var list = oldList ?? new System.Collections.Generic.List<global::ProtoModels.OwnedItemDAO>();
-                    var field = source.FieldNumber;
                     // Consecutive field-1 entries are drained in this loop. An entry that
                     // reappears after some other field comes back through case 1 and is appended
                     // to the same list.
@@ -365,7 +364,7 @@ public sealed partial class ProtoSerializer : TypeModel {
                         var newItem = Read((global::ProtoModels.OwnedItemDAO)null, source);
                         global::ProtoBuf.ProtoReader.EndSubItem(tokItem, source);
                         list.Add(newItem);
-                    } while(source.TryReadFieldHeader(field));
+                    } while(source.TryReadFieldHeader(fieldNumber));
                     // Only a list created here is stored back. An existing list was filled in
                     // place, so reading into a populated instance appends to its items rather than
                     // replacing them.

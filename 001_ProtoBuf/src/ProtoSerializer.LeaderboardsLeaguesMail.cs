@@ -97,10 +97,9 @@ using ProtoModels.Lead;
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard(), source); }
                     var rankRange = instance.rankRange;
                     if (rankRange == null) { rankRange = new List<global::ProtoModels.Lead.SegmentedLeaderboard.RankRange>(); }
-                    // The field number is saved so the loop below consumes every back-to-back
-                    // entry with the same number in one pass. Entries split by other fields
-                    // re-enter this branch and are appended to the same list.
-                    int fieldNumber = source.FieldNumber;
+                    // The loop below consumes every back-to-back entry with this field number in
+                    // one pass. Entries split by other fields re-enter this branch and are
+                    // appended to the same list.
                     // Each rank range is its own length-prefixed sub-item. EndSubItem must follow
                     // the inner Read so the reader resumes exactly after that range's bytes.
                     do
@@ -110,7 +109,7 @@ using ProtoModels.Lead;
                         ProtoReader.EndSubItem(token, source);
                         rankRange.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber));
+                    while (source.TryReadFieldHeader(num));
                     continue;
                 }
                 if (num == 4)
@@ -225,7 +224,6 @@ using ProtoModels.Lead;
                     if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard.RankRange(), source); }
                     var players = instance.players;
                     if (players == null) { players = new List<global::ProtoModels.Lead.Leaderboard.Ranking>(); }
-                    int fieldNumber = source.FieldNumber;
                     // Players are read into fresh Ranking objects (null is passed), so each entry
                     // in the list is a separate object.
                     do
@@ -235,7 +233,7 @@ using ProtoModels.Lead;
                         ProtoReader.EndSubItem(token, source);
                         players.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber));
+                    while (source.TryReadFieldHeader(num));
                     continue;
                 }
                 if (instance == null) { ProtoReader.NoteObject(instance = new global::ProtoModels.Lead.SegmentedLeaderboard.RankRange(), source); }
@@ -430,7 +428,6 @@ using ProtoModels.Lead;
                     // to be made.
                     var oldParticipants = participants;
                     if (participants == null) { participants = new List<global::ProtoModels.LeagueMemberDAO>(); }
-                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -438,7 +435,7 @@ using ProtoModels.Lead;
                         ProtoReader.EndSubItem(token, source);
                         participants.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber));
+                    while (source.TryReadFieldHeader(num));
                     // The property is assigned only when a new list was created. An existing list
                     // has already been filled in place, so assigning it would be redundant.
                     if (!ReferenceEquals(oldParticipants, participants)) { instance.participants = participants; }
@@ -622,7 +619,6 @@ using ProtoModels.Lead;
                     var messages = instance.messages;
                     var oldMessages = messages;
                     if (messages == null) { messages = new List<global::ProtoModels.MailMessages.Message>(); }
-                    int fieldNumber = source.FieldNumber;
                     do
                     {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -630,7 +626,7 @@ using ProtoModels.Lead;
                         ProtoReader.EndSubItem(token, source);
                         messages.Add(item);
                     }
-                    while (source.TryReadFieldHeader(fieldNumber));
+                    while (source.TryReadFieldHeader(num));
                     // The messages property is assigned only when the list was created here.
                     if (!ReferenceEquals(oldMessages, messages)) { instance.messages = messages; }
                     continue;
